@@ -1,6 +1,5 @@
 namespace __XamlGeneratedCode__;
 
-[Microsoft.Maui.Controls.Xaml.XamlFilePathAttribute("Resources\\Styles\\Styles.xaml")]
 [Microsoft.Maui.Controls.Xaml.XamlCompilationAttribute(Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
 [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
 public partial class __Type242EB98584A01790 : Microsoft.Maui.Controls.ResourceDictionary

@@ -1,0 +1,54 @@
+// Stand-in for the Android-only members of MAUI and Essentials that the app calls: the application
+// and activity bases, and Platform. On plain net10.0 they
+// are missing or throw, so these take their place, compiled into the app with the Android stand-in.
+using Microsoft.Extensions.DependencyInjection;
+
+namespace Microsoft.Maui
+{
+    public abstract class MauiApplication : global::Android.App.Application
+    {
+        /// <summary>Android's JNI constructor: the application object becomes Current.</summary>
+        protected MauiApplication(IntPtr handle, global::Android.Runtime.JniHandleOwnership ownership)
+            : base(handle, ownership)
+        {
+            Current = this;
+        }
+
+        public static MauiApplication Current { get; private set; }
+
+        public IServiceProvider Services { get; private set; }
+
+        public IApplication Application { get; private set; }
+
+        protected abstract MauiApp CreateMauiApp();
+
+        public override void OnCreate()
+        {
+            Services = CreateMauiApp().Services;
+            Application = Services.GetRequiredService<IApplication>();
+            base.OnCreate();
+        }
+    }
+
+    public class MauiAppCompatActivity : global::Android.App.Activity
+    {
+        /// <summary>The activity becomes current and shows the app's window.</summary>
+        protected override void OnCreate(global::Android.OS.Bundle savedInstanceState)
+        {
+            Microsoft.Maui.ApplicationModel.Platform.CurrentActivity = this;
+            base.OnCreate(savedInstanceState);
+            var window = (Microsoft.Maui.Controls.Window)MauiApplication.Current.Application.CreateWindow(null);
+            global::Android.App.Screen.Show(window, MauiApplication.Current.Services);
+        }
+    }
+}
+
+namespace Microsoft.Maui.ApplicationModel
+{
+    public static class Platform
+    {
+        public static global::Android.App.Activity CurrentActivity { get; internal set; }
+
+        public static global::Android.Content.Context AppContext => Microsoft.Maui.MauiApplication.Current;
+    }
+}
