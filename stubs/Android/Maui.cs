@@ -1,5 +1,5 @@
 // Stand-in for the Android-only members of MAUI and Essentials that the app calls: the application
-// and activity bases, and Platform. On plain net10.0 they
+// and activity bases, Platform, the storage permission and the share sheet. On plain net10.0 they
 // are missing or throw, so these take their place, compiled into the app with the Android stand-in.
 using Microsoft.Extensions.DependencyInjection;
 
@@ -50,5 +50,34 @@ namespace Microsoft.Maui.ApplicationModel
         public static global::Android.App.Activity CurrentActivity { get; internal set; }
 
         public static global::Android.Content.Context AppContext => Microsoft.Maui.MauiApplication.Current;
+    }
+
+    /// <summary>The storage permission, as the user answers Android's prompt.</summary>
+    public static class Permissions
+    {
+        public class StorageWrite { }
+
+        /// <summary>What the user gave and taps when asked: granted unless a test sets it to refuse.</summary>
+        public static PermissionStatus Answer { get; set; } = PermissionStatus.Granted;
+
+        public static Task<PermissionStatus> CheckStatusAsync<T>() => Task.FromResult(Answer);
+
+        public static Task<PermissionStatus> RequestAsync<T>() => Task.FromResult(Answer);
+    }
+}
+
+namespace Microsoft.Maui.ApplicationModel.DataTransfer
+{
+    /// <summary>The share sheet: the share target reads the file while it exists.</summary>
+    public static class Share
+    {
+        /// <summary>Each request, with the bytes of its file as the share target read them.</summary>
+        public static List<(ShareFileRequest Request, byte[] Bytes)> Shared { get; } = new();
+
+        public static Task RequestAsync(ShareFileRequest request)
+        {
+            Shared.Add((request, File.ReadAllBytes(request.File.FullPath)));
+            return Task.CompletedTask;
+        }
     }
 }
