@@ -7,6 +7,6 @@ using System.Threading.Tasks;
 public interface IScreenshotService
 {
     Task<byte[]> CaptureScreenshotAsync();
-    Task SaveImageToGallery(byte[] imageData, string filename);
+    Task<bool> SaveImageToGallery(byte[] imageData, string filename);
     Task ShareImage(string filePath, string mimeType);
 }

@@ -20,7 +20,7 @@ public partial class Camisa : ContentPage
 {
     /// <summary>
     /// Resolved from the app's service container in the constructor. It may be null, in which case
-    /// Share does nothing beyond hiding and then restoring the controls.
+    /// Share does nothing beyond hiding and then restoring the controls, and Save saves nothing.
     /// </summary>
     private readonly IScreenshotService _screenshotService;
 	int year;
@@ -99,9 +99,11 @@ public partial class Camisa : ContentPage
         // The short delay gives the layout a chance to apply the visibility changes from
         // PreparaPrint before the screenshot is taken.
         await System.Threading.Tasks.Task.Delay(10);
-        // Gallery writes need storage permission. If it is denied, nothing is captured or saved,
-        // but the success alert and the interstitial below still run.
-        if (await RequestStoragePermissions()) // Solicitar permissão
+        // Gallery writes need storage permission. If it is denied, or there is no screenshot
+        // service, nothing is captured or saved and the success alert is skipped, but the
+        // interstitial below still runs.
+        bool salvo = false;
+        if (_screenshotService != null && await RequestStoragePermissions()) // Solicitar permissão
         {
             var imageBytes = await _screenshotService.CaptureScreenshotAsync();
             // The file is named by local time down to the second, e.g.
@@ -109,16 +111,17 @@ public partial class Camisa : ContentPage
             // name.
             var fileName = $"screenshot_{DateTime.Now:yyyyMMdd_HHmmss}.jpg";
             
-            await _screenshotService.SaveImageToGallery(imageBytes, fileName);
+            salvo = await _screenshotService.SaveImageToGallery(imageBytes, fileName);
         }
         // Unlike ResetaTela, this keeps the labels on screen with the user's text, and Btn_Save
         // stays hidden. After saving, the user can only share or go back.
         Btn_Share.IsVisible = true;
         Btn_Voltar.IsVisible = true;
         admob.IsVisible = true;
-        await DisplayAlert("Sucesss", sucessMessage, "OK");
+        if (salvo)
+            await DisplayAlert("Sucesss", sucessMessage, "OK");
         // This shows the interstitial loaded in the constructor, after the user dismisses the
-        // success alert.
+        // success alert when there is one.
         CrossMauiMTAdmob.Current.ShowInterstitial();
 
     }

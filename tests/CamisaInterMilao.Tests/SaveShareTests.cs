@@ -57,17 +57,18 @@ public class SaveShareTests : IDisposable
     [Theory]
     [InlineData(PermissionStatus.Denied, BuildVersionCodes.UpsideDownCake)]
     [InlineData(PermissionStatus.Granted, BuildVersionCodes.P)]
-    public void Save_refused_or_below_Android_10_saves_nothing_and_the_rest_still_runs(PermissionStatus answer, BuildVersionCodes android)
+    public void Save_refused_or_below_Android_10_saves_nothing_shows_no_success_and_the_rest_still_runs(PermissionStatus answer, BuildVersionCodes android)
     {
         Permissions.Answer = answer;
         Build.VERSION.SdkInt = android;
         int shown = CrossMauiMTAdmob.Current.InterstitialsShown;
+        int alerts = Android.App.Screen.Alerts.Count;
 
         Phone.Tap("Save");
 
         Assert.Empty(Gallery());
         Assert.True(Visible("Btn_Share"));
-        Assert.Equal("Wallpaper saved to gallery successfully.", Android.App.Screen.Alerts.Last().Message);
+        Assert.Equal(alerts, Android.App.Screen.Alerts.Count);
         Assert.Equal(shown + 1, CrossMauiMTAdmob.Current.InterstitialsShown);
     }
 

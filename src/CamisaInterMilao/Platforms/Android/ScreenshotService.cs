@@ -28,10 +28,10 @@ namespace CamisaInterMilao.Platforms.Android
             return stream.ToArray();
         }
 
-        public async Task SaveImageToGallery(byte[] imageData, string filename)
+        public async Task<bool> SaveImageToGallery(byte[] imageData, string filename)
         {
             // Only Android 10 (Q) and later are handled. On older versions the method returns
-            // without saving anything.
+            // false without saving anything.
             if (global::Android.OS.Build.VERSION.SdkInt >= global::Android.OS.BuildVersionCodes.Q)
             {
                 var contentValues = new global::Android.Content.ContentValues();
@@ -43,14 +43,16 @@ namespace CamisaInterMilao.Platforms.Android
                 var uri = resolver.Insert(global::Android.Provider.MediaStore.Images.Media.ExternalContentUri, contentValues);
 
                 // A null uri means the MediaStore row wasn't created. In that case nothing is
-                // written and no error is raised.
+                // written and false is returned.
                 if (uri != null)
                 {
                     using var outputStream = resolver.OpenOutputStream(uri);
                     await outputStream.WriteAsync(imageData, 0, imageData.Length);
                     outputStream.Close();
+                    return true;
                 }
             }
+            return false;
         }
 
         /// <summary>
